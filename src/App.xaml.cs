@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Testprogramm
+{
+	public partial class App : Application
+	{
+	}
+}

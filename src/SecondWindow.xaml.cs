@@ -1,0 +1,58 @@
+using System;
+using System.IO.Ports;
+using System.Windows;
+using System.Windows.Media;
+
+namespace Testprogramm
+{
+	public partial class SecondWindow : Window
+	{
+
+        /// <summary>
+        /// Static, so every SecondWindow shares this one port.
+        /// </summary>
+        static SerialPort serialPort = new SerialPort("COM8", 9600, Parity.Even, 8, StopBits.One);
+	public SecondWindow()
+	{
+		this.InitializeComponent();
+		serialPort.DataReceived += SerialPortDataReceived;
+        // Opening an already open port throws, so a later window reuses it.
+        if (!serialPort.IsOpen)
+        {
+            serialPort.Open();
+        }
+	}
+
+        void ButtonRefreshClick(object sender, RoutedEventArgs e)
+        {
+            this.textBox1.Background = Brushes.White;
+            this.textBox1.Text = "";
+        }
+
+        void ButtonBeendenClick(object sender, RoutedEventArgs e)
+        {
+            if (serialPort.IsOpen)
+                serialPort.Close();
+            this.Close();
+
+        }
+
+        void SerialPortDataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            // DataReceived fires on a worker thread; the text box may only be touched on the UI
+            // thread.
+            this.Dispatcher.Invoke(new Action(() =>
+            {
+                if (serialPort.BytesToRead == 1)
+                {
+                    textBox1.Background = Brushes.Lime;
+                    textBox1.Text = "Daten Empfangen";
+                    serialPort.DiscardInBuffer();
+                }
+            }));
+            
+            
+        }
+
+	}
+}
