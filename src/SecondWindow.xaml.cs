@@ -16,6 +16,7 @@ namespace Testprogramm
 	{
 		this.InitializeComponent();
 		serialPort.DataReceived += SerialPortDataReceived;
+		this.Closed += (s, e) => serialPort.DataReceived -= SerialPortDataReceived;
         // Opening an already open port throws, so a later window reuses it.
         if (!serialPort.IsOpen)
         {
