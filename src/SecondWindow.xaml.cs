@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO.Ports;
 using System.Windows;
 using System.Windows.Media;
@@ -32,7 +33,8 @@ namespace Testprogramm
 
         void ButtonBeendenClick(object sender, RoutedEventArgs e)
         {
-            if (serialPort.IsOpen)
+            // The port is shared, so it is closed only with the last open SecondWindow.
+            if (serialPort.IsOpen && !Application.Current.Windows.OfType<SecondWindow>().Any(w => w != this))
                 serialPort.Close();
             this.Close();
 
@@ -42,9 +44,9 @@ namespace Testprogramm
         {
             // DataReceived fires on a worker thread; the text box may only be touched on the UI
             // thread.
-            this.Dispatcher.Invoke(new Action(() =>
+            this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                if (serialPort.BytesToRead == 1)
+                if (serialPort.IsOpen && serialPort.BytesToRead > 0)
                 {
                     textBox1.Background = Brushes.Lime;
                     textBox1.Text = "Daten Empfangen";
